@@ -8,13 +8,13 @@ namespace VisionDirector
         readonly object _objectLock = new object();
         private Dictionary<SubSysInfo, MotionDirector> _directors = new Dictionary<SubSysInfo, MotionDirector>();
 
-        public void SetDirector(SubSysInfo subSysInfo, MotionDirector moverAgent)
+        public void SetDirector(SubSysInfo subSysInfo, MotionDirector director)
         {
             lock (_objectLock)
             {
                 if (_directors.ContainsKey(subSysInfo) == false)
                 {
-                    _directors.Add(subSysInfo, moverAgent);
+                    _directors.Add(subSysInfo, director);
                 }
             }
         }
