@@ -12,7 +12,7 @@ namespace VisionDirector
         protected CalRecipe _calRecipe;
         protected DirectorRecipe _directorRecipe;
         protected readonly object _lock = new object();
-        private IDisposable _EventDisposable;
+        private IDisposable _eventDisposable;
 
         protected MotionDirector(SubSysInfo subSysInfo)
         {
@@ -29,10 +29,10 @@ namespace VisionDirector
             {
                 if (VisionEnv.AuroraEnv != null)
                 {
-                    if (_EventDisposable == null)
+                    if (_eventDisposable == null)
                     {
                         var xDataChanged = VisionEventId.GetRecipeUpdateObservable();
-                        _EventDisposable = xDataChanged.Subscribe((EventMessage eventMessage) => UpdateRecipe());
+                        _eventDisposable = xDataChanged.Subscribe((EventMessage eventMessage) => UpdateRecipe());
                     }
                 }
             }
@@ -70,7 +70,7 @@ namespace VisionDirector
 
         public void Dispose()
         {
-            _EventDisposable?.Dispose();
+            _eventDisposable?.Dispose();
         }
     }
 }
