@@ -31,8 +31,7 @@ namespace VisionDirector
                 {
                     if (_eventDisposable == null)
                     {
-                        var xDataChanged = VisionEventId.GetRecipeUpdateObservable();
-                        _eventDisposable = xDataChanged.Subscribe((EventMessage eventMessage) => UpdateRecipe());
+                        _eventDisposable = VisionEventId.GetRecipeUpdateObservable().Subscribe((EventMessage eventMessage) => UpdateRecipe());
                     }
                 }
             }
