@@ -1,5 +1,3 @@
-using Aurora.Api;
-using Aurora.Api.Devices;
 using VisionCommon;
 
 namespace VisionDirector
